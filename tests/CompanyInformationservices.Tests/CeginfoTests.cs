@@ -1,7 +1,6 @@
 using CompanyInformationservices;
 using CompanyInformationservices.CISServiceReference;
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
