@@ -110,7 +110,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.AdoszamField, value) != true))
                 {
                     this.AdoszamField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2572));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2572));
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.AjtoField, value) != true))
                 {
                     this.AjtoField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2590));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2590));
                 }
             }
         }
@@ -144,7 +144,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.AlapitaseveField.Equals(value) != true))
                 {
                     this.AlapitaseveField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2602));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2602));
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.AlapotField.Equals(value) != true))
                 {
                     this.AlapotField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2628));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2628));
                 }
             }
         }
@@ -178,7 +178,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.CegjegyzekszamField, value) != true))
                 {
                     this.CegjegyzekszamField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2644));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2644));
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.DijbekeroField, value) != true))
                 {
                     this.DijbekeroField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2676));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2676));
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.DijbekerokellField.Equals(value) != true))
                 {
                     this.DijbekerokellField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2698));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2698));
                 }
             }
         }
@@ -229,7 +229,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.EmailField, value) != true))
                 {
                     this.EmailField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2728));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2728));
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.EmeletField, value) != true))
                 {
                     this.EmeletField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2742));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2742));
                 }
             }
         }
@@ -263,7 +263,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.EpuletField, value) != true))
                 {
                     this.EpuletField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2758));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2758));
                 }
             }
         }
@@ -280,7 +280,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.ErrorField, value) != true))
                 {
                     this.ErrorField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2774));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2774));
                 }
             }
         }
@@ -297,7 +297,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.ErrorcodeField.Equals(value) != true))
                 {
                     this.ErrorcodeField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2788));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2788));
                 }
             }
         }
@@ -314,7 +314,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.FelhasznaltdbField.Equals(value) != true))
                 {
                     this.FelhasznaltdbField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2810));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2810));
                 }
             }
         }
@@ -331,7 +331,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.FvstatusField.Equals(value) != true))
                 {
                     this.FvstatusField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2840));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2840));
                 }
             }
         }
@@ -348,7 +348,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.HazszamField, value) != true))
                 {
                     this.HazszamField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2860));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2860));
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.IrszField, value) != true))
                 {
                     this.IrszField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2878));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2878));
                 }
             }
         }
@@ -382,7 +382,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.KozterjellField, value) != true))
                 {
                     this.KozterjellField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2890));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2890));
                 }
             }
         }
@@ -399,7 +399,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.LejaratField.Equals(value) != true))
                 {
                     this.LejaratField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2914));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2914));
                 }
             }
         }
@@ -416,7 +416,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.LepcsohazField, value) != true))
                 {
                     this.LepcsohazField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2932));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2932));
                 }
             }
         }
@@ -433,7 +433,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((this.MaxdbField.Equals(value) != true))
                 {
                     this.MaxdbField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2954));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2954));
                 }
             }
         }
@@ -450,7 +450,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.NevField, value) != true))
                 {
                     this.NevField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2968));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2968));
                 }
             }
         }
@@ -467,7 +467,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.OrszagField, value) != true))
                 {
                     this.OrszagField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2978));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2978));
                 }
             }
         }
@@ -484,7 +484,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.RNevField, value) != true))
                 {
                     this.RNevField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(2994));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(2994));
                 }
             }
         }
@@ -501,7 +501,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.TelepulesField, value) != true))
                 {
                     this.TelepulesField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(3006));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(3006));
                 }
             }
         }
@@ -518,7 +518,7 @@ namespace CompanyInformationservices.CISServiceReference
                 if ((object.ReferenceEquals(this.UtcaField, value) != true))
                 {
                     this.UtcaField = value;
-                    this.RaisePropertyChanged(StringLookup.StringTable.iAGT7PZUW(3028));
+                    this.RaisePropertyChanged(StringLookup.StringTable.GetString(3028));
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace StringLookup
             }
         }
 
-        public static string iAGT7PZUW(int offset)
+        public static string GetString(int offset)
         {
             return bejegyzesek[offset];
         }
