@@ -8,10 +8,10 @@ namespace CompanyInformationservices
     public class CeginfoForm : Form
     {
         public Ceginfo CompanyData;
-        private System.Windows.Forms.WebBrowser err;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.WebBrowser bongeszo;
+        private System.Windows.Forms.Button kilepesButton;
+        private System.Windows.Forms.Button atadasButton;
+        private System.Windows.Forms.Button bekeresButton;
         #region ctors
         /// <summary>
         /// alap ctor
@@ -25,7 +25,7 @@ namespace CompanyInformationservices
         /// <summary>
         /// mégsemes gomb
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void kilepesButton_Click(object sender, EventArgs e)
         {
             CompanyData.Atad = false;
             CompanyData.Dijbekerokell = false;
@@ -34,7 +34,7 @@ namespace CompanyInformationservices
         /// <summary>
         /// átadásra kiválasztó gomb
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void atadasButton_Click(object sender, EventArgs e)
         {
             CompanyData.Atad = true;
             CompanyData.Dijbekerokell = false;
@@ -90,16 +90,16 @@ namespace CompanyInformationservices
             {
                 if (CompanyData.Errorcode == 101)
                 {
-                    button2.Visible = false;
-                    button3.Visible = true;
-                    err.Navigate("http://www.company-portal.example/KKV_Index.aspx?cim=km15&typ=3");
+                    atadasButton.Visible = false;
+                    bekeresButton.Visible = true;
+                    bongeszo.Navigate("http://www.company-portal.example/KKV_Index.aspx?cim=km15&typ=3");
                 }
                 else
                 {
                     string err = @"<tr><td class=""griddata""><b>HIBA: " + WebUtility.HtmlEncode(CompanyData.Error) + @"</b></td></tr>";
-                    this.err.DocumentText = table + err + @"</table>";
-                    this.button2.Visible = false;
-                    this.button3.Visible = false;
+                    this.bongeszo.DocumentText = table + err + @"</table>";
+                    this.atadasButton.Visible = false;
+                    this.bekeresButton.Visible = false;
                 }
             }
             else
@@ -108,7 +108,7 @@ namespace CompanyInformationservices
                 string rowWithNoteFormat = @"<tr><td class=""griddata"">{0}</td><td class=""griddata"">{1} {2}</td></tr>";
                 string rowFormat = @"<tr><td width=""120"" class=""griddata"">{0}</td><td class=""griddata"">{1}</td></tr>";
 
-                string d =
+                string rows =
                 string.Format(rowFormat, "Lejárati dátum:", CompanyData.Lejarat.ToString("yyyy.MM.dd")) +
                 string.Format(rowFormat, "Felhasznált lekérdezések:", CompanyData.UsedCount.ToString()) +
                 string.Format(rowWithNoteFormat, "Állapot:", WebUtility.HtmlEncode(CompanyData.Allapotstring), talapdijString) +
@@ -118,16 +118,16 @@ namespace CompanyInformationservices
                 string.Format(rowFormat, "Email:", WebUtility.HtmlEncode(CompanyData.Email)) +
                 string.Format(rowFormat, "Cégjegyzék szám:", WebUtility.HtmlEncode(CompanyData.CompanyRegistrationNumber));
 
-                this.err.DocumentText = table + d + "</table>";
-                this.button2.Visible = CompanyData.Atadkell;
-                this.button3.Visible = CompanyData.Dijbekerokell;
+                this.bongeszo.DocumentText = table + rows + "</table>";
+                this.atadasButton.Visible = CompanyData.Atadkell;
+                this.bekeresButton.Visible = CompanyData.Dijbekerokell;
             }
         }
 
         /// <summary>
         /// kezeletlen adatok bekérése gomb
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void bekeresButton_Click(object sender, EventArgs e)
         {
             CompanyData.Dijbekerokell = true;
             this.DialogResult = DialogResult.Cancel;
@@ -146,57 +146,57 @@ namespace CompanyInformationservices
 
         private void InitializeComponent()
         {
-            this.err = new System.Windows.Forms.WebBrowser();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.bongeszo = new System.Windows.Forms.WebBrowser();
+            this.kilepesButton = new System.Windows.Forms.Button();
+            this.atadasButton = new System.Windows.Forms.Button();
+            this.bekeresButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
 
-            //err
-            this.err.Dock = System.Windows.Forms.DockStyle.Top;
-            this.err.Location = new System.Drawing.Point(0, 0);
-            this.err.MinimumSize = new System.Drawing.Size(20, 20);
-            this.err.Name = "err";
-            this.err.Size = new System.Drawing.Size(658, 250);
-            this.err.TabIndex = 0;
+            //bongeszo
+            this.bongeszo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bongeszo.Location = new System.Drawing.Point(0, 0);
+            this.bongeszo.MinimumSize = new System.Drawing.Size(20, 20);
+            this.bongeszo.Name = "err";
+            this.bongeszo.Size = new System.Drawing.Size(658, 250);
+            this.bongeszo.TabIndex = 0;
             // 
-            // button1
+            // kilepesButton
             // 
-            this.button1.Location = new System.Drawing.Point(566, 278);
-            this.button1.Name = "Kilépés";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "Kilépés";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.kilepesButton.Location = new System.Drawing.Point(566, 278);
+            this.kilepesButton.Name = "Kilépés";
+            this.kilepesButton.Size = new System.Drawing.Size(75, 23);
+            this.kilepesButton.TabIndex = 1;
+            this.kilepesButton.Text = "Kilépés";
+            this.kilepesButton.UseVisualStyleBackColor = true;
+            this.kilepesButton.Click += new System.EventHandler(this.kilepesButton_Click);
             // 
-            // button2
+            // atadasButton
             // 
-            this.button2.Location = new System.Drawing.Point(477, 278);
-            this.button2.Name = "Átadás";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 2;
-            this.button2.Text = "Átadás";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.atadasButton.Location = new System.Drawing.Point(477, 278);
+            this.atadasButton.Name = "Átadás";
+            this.atadasButton.Size = new System.Drawing.Size(75, 23);
+            this.atadasButton.TabIndex = 2;
+            this.atadasButton.Text = "Átadás";
+            this.atadasButton.UseVisualStyleBackColor = true;
+            this.atadasButton.Click += new System.EventHandler(this.atadasButton_Click);
             // 
-            // button3
+            // bekeresButton
             // 
-            this.button3.Location = new System.Drawing.Point(318, 278);
-            this.button3.Name = "Hibás cégadatok bekérése";
-            this.button3.Size = new System.Drawing.Size(143, 23);
-            this.button3.TabIndex = 3;
-            this.button3.Text = "Hibás cégadatok bekérése";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.bekeresButton.Location = new System.Drawing.Point(318, 278);
+            this.bekeresButton.Name = "Hibás cégadatok bekérése";
+            this.bekeresButton.Size = new System.Drawing.Size(143, 23);
+            this.bekeresButton.TabIndex = 3;
+            this.bekeresButton.Text = "Hibás cégadatok bekérése";
+            this.bekeresButton.UseVisualStyleBackColor = true;
+            this.bekeresButton.Click += new System.EventHandler(this.bekeresButton_Click);
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 13.0F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(658, 316);
-            this.Controls.Add(this.button3);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.err);
+            this.Controls.Add(this.bekeresButton);
+            this.Controls.Add(this.atadasButton);
+            this.Controls.Add(this.kilepesButton);
+            this.Controls.Add(this.bongeszo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "Ellenőrző kérdezőbiz";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
