@@ -24,7 +24,7 @@ namespace CompanyInformationservices
         public string DoorNumber { get; set; }
         public decimal Alapot { get; set; }
         public string Allapotstring { get { switch (Convert.ToInt32(Alapot)) { case 0: return "Nem kért alapinformációt."; case 1: return "Nem elfogadott adószám."; case 2: return "Nem található a cégadatbázisban."; case 3: return "Nincs érvényes alapdíjjal rendelkező cég."; case 4: return "Regisztrációs kód belónló alapinformációt."; case 5: return "Nincs pénzforgalmi vagy bankszámlája."; case 6: return "Nincs érvényes pénzforgalmi vagy bankszámlája."; case 7: return "Nincs nem törölt pénzforgalmi vagy deviza bankszámlájával rendelkező cég." ; case 8: return "Szolgáltáskódja nem engedi meg a pénzforgalmi vagy költségvetési bankszámlaszámmal rendelkező csakbónuszpontra jogosító cég szolgáltatásainak igénybevételét." ; default: return null; } } }
-        public string Address { get { return ((PostalCode + ", " + Telepules + ", " + Utca + ", " + PublicArea + ", " + HouseNumber + ", " + Epulet + ", " + StairwellNumber + ", " + Emelet + ", " + DoorNumber) ?? string.Empty).Trim(); } }
+        public string Address { get { return (PostalCode + ", " + Telepules + ", " + Utca + ", " + PublicArea + ", " + HouseNumber + ", " + Epulet + ", " + StairwellNumber + ", " + Emelet + ", " + DoorNumber).Trim(); } }
         public int Alapitaseve { get; set; }
         public int Errorcode { get; set; }
         public string Error { get; set; }
@@ -66,7 +66,6 @@ namespace CompanyInformationservices
             Int32 j;
             Int32 t;
             Int32 S;
-            Int32 R;
             S = 0;
             for (I = 0; I <= 6; I++)
             {
@@ -92,8 +91,7 @@ namespace CompanyInformationservices
                 S = S + t * j;
             }
             S = 10 - S % 10;
-            R = S % 10;
-            return R;
+            return S % 10;
         }
 
         public static bool GetCegInfo(Ceginfo res)
